@@ -1,7 +1,7 @@
 // The start: does the host's part and no more. It gives the engine the build list, loads scene
 // SCENE (default 0), then reads commands, one a line, from standard input until the end:
 //   tap OBJECT MESSAGE   a tap on OBJECT, whose button sends MESSAGE to the scene's script
-//   drag OBJECT X Y      press on OBJECT, drag it to world point (X, Y), release
+//   drag OBJECT X Y      press on OBJECT, drag it to world point (X, Y), hold a frame, release
 //   wait SECONDS         lets the game run that long
 //   show OBJECT          prints its position, scale, z rotation, sorting order, alpha, sprite, button
 using System;
