@@ -238,6 +238,7 @@ public class making_sheets : MonoBehaviour {
 		
 		yield return new WaitForSeconds (1f);
 		
+		celebrations ();
 		GameObject.Find ("next").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find ("next").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,1f);
 		

@@ -9,7 +9,9 @@ public class PressScenesTests
 	public void MakingSheetsCutsThreeSheetsThenNextGoesToLoadingAndBackToTheMenu ()
 	{
 		string[] sheet = { "tap btn btn", "wait 6", "tap cutter cutter", "wait 6" };
-		Game.Play (2, ["tap wheel wheel", "wait 3.5", .. sheet, .. sheet, .. sheet]);
+		string printed = Game.Play (2, ["tap wheel wheel", "wait 3.5", .. sheet, .. sheet, .. sheet]);
+		Assert.Contains ("particles taskparticles played", printed);
+		Assert.Contains ("sound task_s started", printed);
 		Game.Near (-3.48f, Game.At ("sheet3").position.y);
 		Assert.Equal (1, GameObject.Find ("next").GetComponent<tk2dSprite> ().color.a);
 		Assert.Contains ("scene 1 loading loaded", Game.Go ("tap next next"));
