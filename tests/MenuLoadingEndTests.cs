@@ -3,7 +3,7 @@ using Xunit;
 
 public class MenuLoadingEndTests
 {
-	const string Store = "URL opened: https://play.google.com/store/apps/details?id=com.daltalix.tennis.ball.factory";
+	const string Store = "URL opened: https://play.google.com/store/apps/details?id=";
 
 	[Fact]
 	public void MainMenuResetsTheCountAndSwitchesPlayOnOnlyAfterTheIntro ()
