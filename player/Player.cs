@@ -47,6 +47,8 @@ public static class Player
 			Engine.DragTo (words[1], x, y);
 		else if (command == "wait" && words.Length == 2 && Number (words[1], out float seconds))
 			Engine.Run (seconds);
+		else if (command == "show" && words.Length == 2 && GameObject.Find (words[1]) == null)
+			Engine.Print (words[1] + " is hidden");
 		else if (command == "show" && words.Length == 2)
 			Show (GameObject.Find (words[1]));
 		else if (command != "")

@@ -274,6 +274,8 @@ public class shapping : MonoBehaviour
 
 
 		GameObject.Find("frnt11").transform.localScale = new Vector2(0,0);
+		// springs1 was hidden at the end of round one; Find sees only active objects.
+		springs1.SetActive(true);
 		iTween.ScaleTo(GameObject.Find("springs1"), iTween.Hash("x",1f,"y",1f,"time",0.2f,"islocal",true,"easetype",iTween.EaseType.easeOutBounce));
 		yield return new WaitForSeconds(1f);
 		iTween.MoveTo(GameObject.Find("basket1"), iTween.Hash("x",0.21f,"y",0.95f,"time",1f,"islocal",true,"easetype",iTween.EaseType.linear));

@@ -65,6 +65,7 @@ public class PressScenesTests
 			"tap 11 roll111", "tap 12 roll121", "tap 13 roll131", "tap 14 roll141", "tap 15 roll151" };
 		Game.Play (5, ["wait 0.2", .. Game.Taps ("tap {0} roll{0}", 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15),
 			"wait 9.3", "tap btn btn", "wait 2.2", .. round2, "wait 3.7"]);
+		Game.Near (1, Game.At ("springs1").localScale.x);
 		Game.Near (0.21f, Game.At ("basket1").position.x);
 		Game.Near (2.5f, Game.At ("15").position.y);
 		Assert.Contains ("scene 6 capping loaded", Game.Go ("tap next next"));

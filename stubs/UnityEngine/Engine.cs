@@ -133,7 +133,10 @@ namespace UnityEngine
 		public static void Tap (string objectName, string message)
 		{
 			Frame (() => {
-				if (GameObject.Find (objectName).GetComponent<tk2dButton> ().enabled)
+				GameObject item = GameObject.Find (objectName);
+				if (item == null)
+					Print ("tap on " + objectName + " ignored: it is hidden");
+				else if (item.GetComponent<tk2dButton> ().enabled)
 					sceneScript.SendMessage (message);
 				else
 					Print ("tap on " + objectName + " ignored: its button is off");
@@ -150,7 +153,7 @@ namespace UnityEngine
 			GameObject item = null;
 			Frame (() => {
 				item = GameObject.Find (objectName);
-				if (!item.components.Any (c => c is Collider || c is Collider2D)) {
+				if (item == null || !item.components.Any (c => c is Collider || c is Collider2D)) {
 					Print (objectName + " cannot be picked up");
 					item = null;
 					return;

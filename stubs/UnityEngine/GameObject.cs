@@ -41,12 +41,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// The first active object of that name, as Unity does. Where there is none, the scene file
-		/// would have held it: a blank placeholder is made at the origin, scale 1, active.
+		/// The first active object of that name, as Unity does; null where those are all inactive.
+		/// Where there is none, the scene file would have held it: a blank placeholder is made at the
+		/// origin, scale 1, active.
 		/// </summary>
 		public static GameObject Find (string name)
 		{
-			return Engine.scene.FirstOrDefault (o => o.name == name && o.activeInHierarchy) ?? new GameObject (name);
+			return Engine.scene.FirstOrDefault (o => o.name == name && o.activeInHierarchy)
+				?? (Engine.scene.Any (o => o.name == name) ? null : new GameObject (name));
 		}
 
 		/// <summary>
