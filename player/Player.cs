@@ -47,10 +47,8 @@ public static class Player
 			Engine.DragTo (words[1], x, y);
 		else if (command == "wait" && words.Length == 2 && Number (words[1], out float seconds))
 			Engine.Run (seconds);
-		else if (command == "show" && words.Length == 2 && GameObject.Find (words[1]) == null)
-			Engine.Print (words[1] + " is hidden");
 		else if (command == "show" && words.Length == 2)
-			Show (GameObject.Find (words[1]));
+			Show (words[1]);
 		else if (command != "")
 			Engine.Print ("cannot read: " + line);
 	}
@@ -59,8 +57,13 @@ public static class Player
 
 	static string Text (float value) => value.ToString ("0.###", CultureInfo.InvariantCulture);
 
-	static void Show (GameObject item)
+	static void Show (string name)
 	{
+		GameObject item = GameObject.Find (name);
+		if (item == null) {
+			Engine.Print (name + " is hidden");
+			return;
+		}
 		Transform transform = item.transform;
 		tk2dSprite sprite = item.GetComponent<tk2dSprite> ();
 		Engine.Print (item.name + ": position (" + Text (transform.position.x) + ", " + Text (transform.position.y)
