@@ -25,7 +25,7 @@ public class pasting : MonoBehaviour
     /// </summary>
     void btn()
     {
-        (GameObject.Find("btn").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("btn").GetComponent<tk2dButton>().enabled = false;
         // A zero scale hides the tap indicator without deactivating it, so later Find calls still
         // locate it.
         GameObject.Find("ind_btn").transform.localScale = new Vector2(0, 0);
@@ -59,7 +59,7 @@ public class pasting : MonoBehaviour
         iTween.MoveTo(GameObject.Find("bar"), iTween.Hash("x", -3.48f, "y", -1.67f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(2);
         stop();
-        (GameObject.Find("ball3").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball3").GetComponent<tk2dButton>().enabled = true;
         // Only one ball is tappable at a time. The order is 3, 4, 5, 6, 7, 8, 13, 14, 15, then 1,
         // 2, 9, 10, 11, 12, and each handler enables the next ball in that order.
         GameObject.Find("ball3").AddComponent<ScaleBtnEffect>();
@@ -71,7 +71,7 @@ public class pasting : MonoBehaviour
     /// </summary>
     void ball3()
     {
-        (GameObject.Find("ball3").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball3").GetComponent<tk2dButton>().enabled = false;
         // This halts any tween already running on the ball so it does not compete with the flight
         // below.
         iTween.Pause(GameObject.Find("ball3"));
@@ -81,92 +81,92 @@ public class pasting : MonoBehaviour
         // local spot starts as the path ends. The flight takes 1.4 s in all. The second MoveTo
         // must keep a delay at least as long as the path time.
         iTween.MoveTo(GameObject.Find("ball3"), iTween.Hash("x", 4.93f, "y", 0.869f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball4").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball4").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball4").AddComponent<ScaleBtnEffect>();
     }
 
     void ball4()
     {
-        (GameObject.Find("ball4").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball4").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball4"));
         GameObject.Find("ball4").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball4"), iTween.Hash("path", iTweenPath.GetPath("ball_path1"), "time", 1f, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(GameObject.Find("ball4"), iTween.Hash("x", 5.488f, "y", 1f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball5").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball5").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball5").AddComponent<ScaleBtnEffect>();
     }
 
     void ball5()
     {
-        (GameObject.Find("ball5").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball5").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball5"));
         GameObject.Find("ball5").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball5"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(GameObject.Find("ball5"), iTween.Hash("x", 7.16f, "y", 0.686f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball6").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball6").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball6").AddComponent<ScaleBtnEffect>();
     }
 
     void ball6()
     {
-        (GameObject.Find("ball6").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball6").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball6"));
         // Setting the scale before or after the MoveTo calls makes no difference, because all of
         // these run in the same frame.
         iTween.MoveTo(GameObject.Find("ball6"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball6").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball6"), iTween.Hash("x", 6.21f, "y", 0.744f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball7").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball7").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball7").AddComponent<ScaleBtnEffect>();
     }
 
     void ball7()
     {
-        (GameObject.Find("ball7").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball7").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball7"));
         iTween.MoveTo(GameObject.Find("ball7"), iTween.Hash("path", iTweenPath.GetPath("ball_path1"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball7").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball7"), iTween.Hash("x", 4.93f, "y", 0.869f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball8").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball8").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball8").AddComponent<ScaleBtnEffect>();
     }
 
     void ball8()
     {
-        (GameObject.Find("ball8").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball8").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball8"));
         iTween.MoveTo(GameObject.Find("ball8"), iTween.Hash("path", iTweenPath.GetPath("ball_path2"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball8").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball8"), iTween.Hash("x", 6.64f, "y", 0.628f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball13").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball13").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball13").AddComponent<ScaleBtnEffect>();
     }
 
     void ball13()
     {
-        (GameObject.Find("ball13").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball13").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball13"));
         iTween.MoveTo(GameObject.Find("ball13"), iTween.Hash("path", iTweenPath.GetPath("ball_path2"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball13").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball13"), iTween.Hash("x", 7.25f, "y", 0.548f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball14").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball14").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball14").AddComponent<ScaleBtnEffect>();
     }
 
     void ball14()
     {
-        (GameObject.Find("ball14").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball14").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball14"));
         iTween.MoveTo(GameObject.Find("ball14"), iTween.Hash("path", iTweenPath.GetPath("ball_path1"), "time", 1f, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(GameObject.Find("ball14"), iTween.Hash("x", 4.16f, "y", 0.665f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball14").transform.localScale = new Vector2(0.8f, 0.8f);
-        (GameObject.Find("ball15").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball15").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball15").AddComponent<ScaleBtnEffect>();
     }
 
     void ball15()
     {
-        (GameObject.Find("ball15").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball15").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball15"));
         // The last ball of the first group is sent through a coroutine so the conveyor can run
         // after it lands.
@@ -200,69 +200,69 @@ public class pasting : MonoBehaviour
         iTween.MoveTo(GameObject.Find("bar"), iTween.Hash("x", -1.99f, "y", -1.67f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(1);
         stop();
-        (GameObject.Find("ball1").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball1").GetComponent<tk2dButton>().enabled = true;
         // The second group starts with ball1 and runs 1, 2, 9, 10, 11, 12.
         GameObject.Find("ball1").AddComponent<ScaleBtnEffect>();
     }
 
     void ball1()
     {
-        (GameObject.Find("ball1").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball1").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball1"));
         iTween.MoveTo(GameObject.Find("ball1"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball1").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball1"), iTween.Hash("x", 3.3f, "y", 0.772f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball2").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball2").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball2").AddComponent<ScaleBtnEffect>();
     }
 
     void ball2()
     {
-        (GameObject.Find("ball2").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball2").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball2"));
         iTween.MoveTo(GameObject.Find("ball2"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball2").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball2"), iTween.Hash("x", 5.12f, "y", 1.07f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball9").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball9").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball9").AddComponent<ScaleBtnEffect>();
     }
 
     void ball9()
     {
-        (GameObject.Find("ball9").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball9").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball9"));
         iTween.MoveTo(GameObject.Find("ball9"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball9").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball9"), iTween.Hash("x", 2.65f, "y", 0.54f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball10").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball10").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball10").AddComponent<ScaleBtnEffect>();
     }
 
     void ball10()
     {
-        (GameObject.Find("ball10").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball10").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball10"));
         iTween.MoveTo(GameObject.Find("ball10"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball10").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball10"), iTween.Hash("x", 3.955f, "y", 1.02f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball11").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball11").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball11").AddComponent<ScaleBtnEffect>();
     }
 
     void ball11()
     {
-        (GameObject.Find("ball11").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball11").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball11"));
         iTween.MoveTo(GameObject.Find("ball11"), iTween.Hash("path", iTweenPath.GetPath("ball_path"), "time", 1f, "easetype", iTween.EaseType.linear));
         GameObject.Find("ball11").transform.localScale = new Vector2(0.8f, 0.8f);
         iTween.MoveTo(GameObject.Find("ball11"), iTween.Hash("x", 5.36f, "y", 0.623f, "delay", 1f, "time", 0.4f, "islocal", true, "easetype", iTween.EaseType.linear));
-        (GameObject.Find("ball12").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("ball12").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ball12").AddComponent<ScaleBtnEffect>();
     }
 
     void ball12()
     {
-        (GameObject.Find("ball12").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("ball12").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("ball12"));
         StartCoroutine("ball12_action");
     }
@@ -291,14 +291,14 @@ public class pasting : MonoBehaviour
         // The machine drops to local y 2.1. btn1_action later raises it back to 5.27.
         iTween.MoveTo(GameObject.Find("machine"), iTween.Hash("x", 2.22f, "y", 2.1f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(1);
-        (GameObject.Find("btn1").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("btn1").GetComponent<tk2dButton>().enabled = true;
         // The machine button and its indicator appear only after the machine is in place.
         GameObject.Find("ind_btn1").transform.localScale = new Vector2(1, 1);
     }
 
     void btn1()
     {
-        (GameObject.Find("btn1").GetComponent<tk2dButton>()).enabled = false ;
+        GameObject.Find("btn1").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("ind_btn1").transform.localScale = new Vector2(0, 0);
         StartCoroutine("btn1_action");
     }
@@ -344,7 +344,7 @@ public class pasting : MonoBehaviour
         celebrations();
         // This 2.5 s wait leaves the celebration playing before the way forward opens.
         yield return new WaitForSeconds(2.5f);
-        (GameObject.Find("next").GetComponent<tk2dButton>()).enabled = true ;
+        GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
         // Full alpha shows the next button as active; it is enabled on the line above.
         GameObject.Find("next").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 
